@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Speach_Input;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Speach_Input.Tests
+{
+	/// <summary>
+	/// Each test starts from the program's default state, with its settings and tables in a
+	/// folder of its own. Message dialogs that appear are recorded and answered.
+	/// </summary>
+	public abstract class AppTest : IDisposable
+	{
+		private static Dictionary<FieldInfo, object> defaults;
+		private static int port = 56100;
+		private readonly System.Windows.Forms.Timer dialogCloser = new System.Windows.Forms.Timer { Interval = 50 };
+		protected readonly string Dir = Path.Combine(Path.GetTempPath(), "si-test-" + Guid.NewGuid().ToString("N"));
+		protected readonly List<string> Messages = new List<string>();
+		protected DialogResult Form8Answer = DialogResult.Yes;
+
+		protected AppTest()
+		{
+			FieldInfo[] fields = typeof(Form1).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
+			if (defaults == null) { defaults = fields.ToDictionary(f => f, f => f.GetValue(null)); }
+			foreach (FieldInfo f in fields)
+			{
+				if (f.FieldType.IsArray) { Array.Clear((Array)f.GetValue(null), 0, ((Array)f.GetValue(null)).Length); }
+				else { f.SetValue(null, defaults[f]); }
+			}
+			SpeechServer.cmd_mouse_stop = true;
+			Form1.WebSocket_Port = ++port;
+			Program.initialsettingPath = Path.Combine(Dir, "ini");
+			Program.settingFilePath = Path.Combine(Dir, "user") + "/";
+			Form1.CorrectTablePath = Path.Combine(Dir, "tables");
+			Directory.CreateDirectory(Form1.CorrectTablePath);
+			dialogCloser.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is Form7 || f is Form8).ToList())
+				{
+					Messages.Add(Get<Label>(f, "label1").Text);
+					f.DialogResult = (f is Form8) ? Form8Answer : DialogResult.OK;
+					f.Close();
+				}
+			};
+			dialogCloser.Start();
+		}
+
+		public virtual void Dispose()
+		{
+			dialogCloser.Stop();
+			Form1.Gallavio_Voice_Open = false;
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+			{
+				Form8Answer = DialogResult.Yes;
+				f.Close();
+				f.Dispose();
+			}
+			try { Directory.Delete(Dir, true); } catch { }
+		}
+
+		protected static T Get<T>(object o, string name)
+		{
+			Type t = o as Type ?? o.GetType();
+			return (T)t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o is Type ? null : o);
+		}
+
+		protected static object Call(object o, string name, params object[] args)
+		{
+			Type t = o as Type ?? o.GetType();
+			return t.GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(o is Type ? null : o, args);
+		}
+
+		protected static void Click(object form, string button)
+		{
+			Get<Button>(form, button).PerformClick();
+		}
+
+		/// <summary>
+		/// Pumps the UI thread until the condition holds or the time runs out.
+		/// </summary>
+		protected static bool Pump(Func<bool> until, int ms = 5000)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (!until())
+			{
+				if (DateTime.Now > end) { return false; }
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return true;
+		}
+
+		protected static void Pump(int ms)
+		{
+			Pump(() => false, ms);
+		}
+
+		/// <summary>
+		/// Starts the program as Program.Main does, from the settings written so far.
+		/// </summary>
+		protected Form1 Start()
+		{
+			Form1.ReadSettings();
+			Form1 form1 = new Form1();
+			form1.Show();
+			Pump(300);
+			return form1;
+		}
+
+		protected string Ini(string name)
+		{
+			return Path.Combine(Program.initialsettingPath, name);
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using Speach_Input;
+using Xunit;
+
+namespace Speach_Input.Tests
+{
+	public class StartTests : AppTest
+	{
+		[Fact]
+		public void Start_RestoresSettingsAndPanel_ExitWritesSettingsAndStopsServer()
+		{
+			Directory.CreateDirectory(Program.initialsettingPath);
+			File.WriteAllText(Ini("iniDet.tsv"), "mRecogMode\tOneWord\nmRec_ONOFF_Pos\tLast_Pos\n");
+			File.WriteAllText(Ini("iniWindow.tsv"), "WinPos_ONOFF_X\t0.25\nWinPos_ONOFF_Y\t0.5\n");
+			Form1 form1 = Start();
+			Form17 form17 = Get<Form17>(form1, "mform17");
+
+			Assert.True(form17.Visible);
+			Assert.Equal("一言", Get<System.Windows.Forms.Label>(form17, "label1").Text);
+			Assert.InRange(form17.Left - Program.PixelCnt_W / 4, -1, 1);
+			Assert.InRange(form17.Top - Program.PixelCnt_H / 2, -1, 1);
+			Assert.True(Form1.Gallavio_Voice_Open);
+
+			form1.Close();
+			Assert.False(Form1.Gallavio_Voice_Open);
+			Assert.True(form17.IsDisposed);
+			Assert.Contains("mRecogMode\tOneWord", File.ReadAllLines(Ini("iniDet.tsv")));
+			Assert.Contains("WinPos_ONOFF_X\t0.25", File.ReadAllLines(Ini("iniWindow.tsv")));
+			new TcpListener(System.Net.IPAddress.Loopback, Form1.WebSocket_Port).Start();
+		}
+	}
+}
