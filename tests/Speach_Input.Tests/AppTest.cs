@@ -25,6 +25,12 @@ namespace Speach_Input.Tests
 		protected readonly List<string> Messages = new List<string>();
 		protected DialogResult Form8Answer = DialogResult.Yes;
 
+		static AppTest()
+		{
+			// The panel's loop, the wait dialog and the socket library all run on pool threads.
+			ThreadPool.SetMinThreads(32, 32);
+		}
+
 		protected AppTest()
 		{
 			FieldInfo[] fields = typeof(Form1).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
@@ -56,12 +62,18 @@ namespace Speach_Input.Tests
 		{
 			dialogCloser.Stop();
 			Form1.Gallavio_Voice_Open = false;
+			// A wait dialog still waiting for the page gives up.
+			Form1.RecogWindowOpend = true;
+			Pump(() => !Application.OpenForms.OfType<Dialog1>().Any(), 2000);
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 			{
 				Form8Answer = DialogResult.Yes;
 				f.Close();
 				f.Dispose();
 			}
+			// The panel's status loop ends at its next pass, and the server sees its pages go.
+			Pump(400);
+			Pump(() => Form1.websocket_connect_count <= 0, 3000);
 			try { Directory.Delete(Dir, true); } catch { }
 		}
 
@@ -95,6 +107,11 @@ namespace Speach_Input.Tests
 				Thread.Sleep(20);
 			}
 			return true;
+		}
+
+		protected static void Wait(Func<bool> until, int ms = 5000, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
+		{
+			Assert.True(Pump(until, ms), "waited in vain at line " + line);
 		}
 
 		protected static void Pump(int ms)
