@@ -942,7 +942,7 @@ namespace Speach_Input
 						this.dataGridView1.Rows[x].Cells[2].Value = (object)temp3[x];
 						this.dataGridView1.Rows[x].Cells[3].Value = (object)temp4[x];
 					}
-					this.dataGridView1.CurrentCell = this.dataGridView1.Rows[currentRow - 1].Cells[0];
+					this.dataGridView1.CurrentCell = this.dataGridView1.Rows[Math.Max(currentRow - 1, 0)].Cells[0];
 					if (isSelected[x] == true)
 					{
 						this.dataGridView1.Rows[x].Selected = true;
@@ -1118,7 +1118,7 @@ namespace Speach_Input
 						this.dataGridView1.Rows[x].Cells[2].Value = (object)temp3[x];
 						this.dataGridView1.Rows[x].Cells[3].Value = (object)temp4[x];
 					}
-					this.dataGridView1.CurrentCell = this.dataGridView1.Rows[currentRow + 1].Cells[0];
+					this.dataGridView1.CurrentCell = this.dataGridView1.Rows[Math.Min(currentRow + 1, rows - 1)].Cells[0];
 					if (isSelected[x] == true)
 					{
 						this.dataGridView1.Rows[x].Selected = true;

@@ -20,7 +20,8 @@ namespace Speach_Input.Tests
 	{
 		private static Dictionary<FieldInfo, object> defaults;
 		private static int port = 56100;
-		private readonly System.Windows.Forms.Timer dialogCloser = new System.Windows.Forms.Timer { Interval = 50 };
+		private readonly System.Threading.Timer dialogCloser;
+		private readonly HashSet<Form> answered = new HashSet<Form>();
 		protected readonly string Dir = Path.Combine(Path.GetTempPath(), "si-test-" + Guid.NewGuid().ToString("N"));
 		protected readonly List<string> Messages = new List<string>();
 		protected DialogResult Form8Answer = DialogResult.Yes;
@@ -33,6 +34,8 @@ namespace Speach_Input.Tests
 
 		protected AppTest()
 		{
+			// The panel's status loop resumes through the UI thread's context, as under Application.Run.
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			FieldInfo[] fields = typeof(Form1).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
 			if (defaults == null) { defaults = fields.ToDictionary(f => f, f => f.GetValue(null)); }
 			foreach (FieldInfo f in fields)
@@ -46,35 +49,50 @@ namespace Speach_Input.Tests
 			Program.settingFilePath = Path.Combine(Dir, "user") + "/";
 			Form1.CorrectTablePath = Path.Combine(Dir, "tables");
 			Directory.CreateDirectory(Form1.CorrectTablePath);
-			dialogCloser.Tick += (s, e) =>
+			// A pool thread finds each dialog and closes it on the dialog's own message loop.
+			dialogCloser = new System.Threading.Timer(state =>
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is Form7 || f is Form8).ToList())
+				foreach (Form f in OpenForms().Where(f => (f is Form7 || f is Form8) && f.Visible && !answered.Contains(f)))
 				{
-					Messages.Add(Get<Label>(f, "label1").Text);
-					f.DialogResult = (f is Form8) ? Form8Answer : DialogResult.OK;
-					f.Close();
+					answered.Add(f);
+					f.BeginInvoke((Action)(() =>
+					{
+						Messages.Add(Get<Label>(f, "label1").Text);
+						f.DialogResult = (f is Form8) ? Form8Answer : DialogResult.OK;
+					}));
 				}
-			};
-			dialogCloser.Start();
+			}, null, 50, 50);
 		}
 
 		public virtual void Dispose()
 		{
-			dialogCloser.Stop();
+			Form8Answer = DialogResult.Yes;
 			Form1.Gallavio_Voice_Open = false;
 			// A wait dialog still waiting for the page gives up.
 			Form1.RecogWindowOpend = true;
-			Pump(() => !Application.OpenForms.OfType<Dialog1>().Any(), 2000);
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+			Pump(() => !OpenForms().OfType<Dialog1>().Any(), 2000);
+			foreach (Form f in OpenForms())
 			{
-				Form8Answer = DialogResult.Yes;
 				f.Close();
 				f.Dispose();
 			}
 			// The panel's status loop ends at its next pass, and the server sees its pages go.
 			Pump(400);
 			Pump(() => Form1.websocket_connect_count <= 0, 3000);
+			dialogCloser.Dispose();
 			try { Directory.Delete(Dir, true); } catch { }
+		}
+
+		/// <summary>
+		/// The open forms; the wait dialog opens and closes on a thread of its own.
+		/// </summary>
+		protected static List<Form> OpenForms()
+		{
+			while (true)
+			{
+				try { return Application.OpenForms.Cast<Form>().ToList(); }
+				catch (InvalidOperationException) { }
+			}
 		}
 
 		protected static T Get<T>(object o, string name)

@@ -86,9 +86,9 @@ namespace Speach_Input.Tests
 				Pump(100);
 			}
 			Assert.Equal(new[] { "「詳細設定」は既に開かれています。", "補正テーブルは既に開かれています。", "既に開かれています。" }, Messages);
-			Assert.Single(Application.OpenForms.OfType<Form16>());
-			Assert.Single(Application.OpenForms.OfType<Form2>());
-			Assert.Single(Application.OpenForms.OfType<Form19>());
+			Assert.Single(OpenForms().OfType<Form16>());
+			Assert.Single(OpenForms().OfType<Form2>());
+			Assert.Single(OpenForms().OfType<Form19>());
 
 			form1.ShowInTaskbar = false;
 			form1.Visible = false;

@@ -73,9 +73,9 @@ namespace Speach_Input.Tests
 
 			Click(form17, "button1");
 			Assert.Equal(1, Form1.BtnClicked);
-			Wait(() => Application.OpenForms.OfType<Dialog1>().Any(), 3000);
+			Wait(() => OpenForms().OfType<Dialog1>().Any(), 3000);
 			Wait(() => Form1.mrecogStatus == Form1.RecogStatus.ON_Standard, 20000);
-			Wait(() => !Application.OpenForms.OfType<Dialog1>().Any(), 3000);
+			Wait(() => !OpenForms().OfType<Dialog1>().Any(), 3000);
 			Assert.Equal(0, Form1.BtnClicked);
 			Wait(() => Tray.Text == Tip("標準モード", "日本語を認識中"));
 		}

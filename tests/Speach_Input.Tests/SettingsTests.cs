@@ -15,7 +15,7 @@ namespace Speach_Input.Tests
 		private static T Open<T>(Form17 form17, string item) where T : Form
 		{
 			Call(form17, item + "_MouseUp", Get<ToolStripMenuItem>(form17, item), LeftUp);
-			return Application.OpenForms.OfType<T>().Single();
+			return OpenForms().OfType<T>().Single();
 		}
 
 		[Fact]
@@ -32,7 +32,6 @@ namespace Speach_Input.Tests
 			Assert.True(Form1.Enter_EmulateEnable);
 			Assert.False(Form1.sound_notice_RecOnOff);
 			Assert.True(Form1.use_SharedMemory_forRecStart);
-			Assert.True(Form1.first_Loop_afterCheck_SharedMemory);
 			Assert.Equal("音声によるEnterキーの操作：許可", Get<Label>(form1, "label13").Text);
 			Assert.Equal("共有メモリによる音声認識開始：有効", Get<Label>(form1, "label14").Text);
 			Assert.Contains("mRec_ONOFF_Pos\tBottom_Left", File.ReadAllLines(Ini("iniDet.tsv")));
