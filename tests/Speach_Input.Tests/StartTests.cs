@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using Speach_Input;
 using Xunit;
 
@@ -29,6 +30,24 @@ namespace Speach_Input.Tests
 			Assert.Contains("mRecogMode\tOneWord", File.ReadAllLines(Ini("iniDet.tsv")));
 			Assert.Contains("WinPos_ONOFF_X\t0.25", File.ReadAllLines(Ini("iniWindow.tsv")));
 			new TcpListener(System.Net.IPAddress.Loopback, Form1.WebSocket_Port).Start();
+		}
+
+		[Fact]
+		public void MainWindow_ListsTables_SelectedTableIsStoredAndCorrects()
+		{
+			Assert.True(File.Exists(Path.Combine(Program.ExePath, "CorrectTable", "サンプル.tsv")));
+			File.WriteAllText(Path.Combine(Form1.CorrectTablePath, "a.tsv"), "x\tX\t\t\n");
+			File.WriteAllText(Path.Combine(Form1.CorrectTablePath, "b.tsv"), "y\tY\t\t\n");
+			Directory.CreateDirectory(Program.initialsettingPath);
+			File.WriteAllText(Ini("iniDet.tsv"), "corr_tableName\tb\n");
+			ListBox list = Get<ListBox>(Start(), "listBox");
+
+			Assert.Equal(new object[] { "a", "b" }, list.Items.Cast<object>());
+			Assert.Equal("b", list.SelectedItem);
+			Assert.Equal("xY", SpeechServer.Correct("xy"));
+			list.SelectedIndex = 0;
+			Assert.Equal("a", Form1.corr_tableName);
+			Assert.Equal("Xy", SpeechServer.Correct("xy"));
 		}
 	}
 }
