@@ -177,6 +177,8 @@ namespace Speach_Input
 		private System.Windows.Forms.Timer timer1;
 		private Form17 mform17;
 		private SpeechServer mSpeechServer;
+		private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
+		private System.Collections.Generic.HashSet<Form> stacked_Forms = new System.Collections.Generic.HashSet<Form>();
 
 		public Form1()
 		{
@@ -220,12 +222,14 @@ namespace Speach_Input
 			ReadParams(Program.initialsettingPath + @"\iniDet.tsv", detail_Params);
 			ReadParams(Program.initialsettingPath + @"\iniWindow.tsv", window_Params);
 			bool fixedSettings = FixedSettings;
-			string startup_Folder = Program.settingFilePath + "GallavioVoice起動時設定";
-			ReadParams(startup_Folder + @"\DetailSettings_Params.ini", detail_Params);
-			ReadParams(startup_Folder + @"\WindowSettings_Params.ini", window_Params);
+			ReadParams(Startup_Folder + @"\DetailSettings_Params.ini", detail_Params);
+			ReadParams(Startup_Folder + @"\WindowSettings_Params.ini", window_Params);
 			FixedSettings = fixedSettings;
 			Program.WindowSize_Ratio2 = Program.WindowSizeRatio * intHyoujiRatio / 100.0f;
 		}
+
+		// The per-user start-up settings folder that the panel and the table editor write to.
+		public static string Startup_Folder => Program.settingFilePath + "GallavioVoice起動時設定";
 
 		public static void WriteSettings_detail(string path, bool errMessage_show)
 		{
@@ -245,11 +249,10 @@ namespace Speach_Input
 		{
 			WriteSettings_detail(Program.initialsettingPath + @"\iniDet.tsv", errMessage_show);
 			WriteSettings_window(Program.initialsettingPath + @"\iniWindow.tsv");
-			string startup_Folder = Program.settingFilePath + "GallavioVoice起動時設定";
-			if (Directory.Exists(startup_Folder))
+			if (Directory.Exists(Startup_Folder))
 			{
-				WriteSettings_detail(startup_Folder + @"\DetailSettings_Params.ini", errMessage_show);
-				WriteSettings_window(startup_Folder + @"\WindowSettings_Params.ini");
+				WriteSettings_detail(Startup_Folder + @"\DetailSettings_Params.ini", errMessage_show);
+				WriteSettings_window(Startup_Folder + @"\WindowSettings_Params.ini");
 			}
 		}
 
@@ -351,6 +354,30 @@ namespace Speach_Input
 		private void timer1_Tick(object sender, EventArgs e)
 		{
 			CtrWinPressed = checkBox3.Checked && GetAsyncKeyState(VK_CONTROL) < 0 && (GetAsyncKeyState(VK_LWIN) < 0 || GetAsyncKeyState(VK_RWIN) < 0);
+			if (onMono)
+			{
+				try
+				{
+					stacked_Forms.RemoveWhere(f => f.IsDisposed);
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => stacked_Forms.Add(f)).ToList()) { Restack(f); }
+				}
+				catch (InvalidOperationException) { }
+			}
+		}
+
+		/// <summary>
+		/// Mono stacks a container's child windows in the reverse of their collection order, so a
+		/// control added later covers the earlier ones (the table editor's row buttons lie under
+		/// their group box). Each newly opened window is stacked again in collection order.
+		/// </summary>
+		private static void Restack(Control parent)
+		{
+			Control[] children = parent.Controls.Cast<Control>().ToArray();
+			for (int i = children.Length - 1; i >= 0; i--)
+			{
+				children[i].BringToFront();
+				if (children[i] is Panel || children[i] is GroupBox) { Restack(children[i]); }
+			}
 		}
 
 		/// <summary>

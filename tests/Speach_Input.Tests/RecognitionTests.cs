@@ -60,7 +60,7 @@ namespace Speach_Input.Tests
 
 		private NotifyIcon Tray => Get<NotifyIcon>(form17, "notifyIcon1");
 
-		private static string Tip(params string[] lines) => string.Join(Environment.NewLine, new[] { "Gallavio Voice" }.Concat(lines));
+		private string Tip(string name) => Get<string>(form17, "tool_tip_message_" + name);
 
 		[Fact]
 		public void MicButton_WithNoPage_OpensPage_WaitsAndStartsRecognition()
@@ -77,7 +77,7 @@ namespace Speach_Input.Tests
 			Wait(() => Form1.mrecogStatus == Form1.RecogStatus.ON_Standard, 20000);
 			Wait(() => !OpenForms().OfType<Dialog1>().Any(), 3000);
 			Assert.Equal(0, Form1.BtnClicked);
-			Wait(() => Tray.Text == Tip("標準モード", "日本語を認識中"));
+			Wait(() => Tray.Text == Tip("RecON_Standard_Jp"));
 		}
 
 		[Fact]
@@ -100,21 +100,21 @@ namespace Speach_Input.Tests
 				Assert.True(Form1.RecogWindowOpend);
 				Click(form17, "button1");
 				Assert.Equal("ON\tStandard\tja-JP", page.Next());
-				Wait(() => Tray.Text == Tip("標準モード", "日本語を認識中"));
+				Wait(() => Tray.Text == Tip("RecON_Standard_Jp"));
 				Assert.Equal("日本語" + Environment.NewLine + "認識中", Get<Label>(form17, "label2").Text);
 
 				Click(form17, "button1");
 				Assert.Equal("OFF", page.Next());
-				Wait(() => Tray.Text == Tip("音声認識 OFF"));
+				Wait(() => Tray.Text == Tip("RecOFF"));
 
 				Get<ComboBox>(form17, "comboBox1").SelectedIndex = 1;
 				Get<ComboBox>(form17, "comboBox2").SelectedIndex = 1;
 				Assert.Equal("LANG\ten-US", page.Next());
 				Call(form17, "notifyIcon1_MouseUp", Tray, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 				Assert.Equal("ON\tOneWord\ten-US", page.Next());
-				Wait(() => Tray.Text == Tip("一言モード", "英語を認識中"));
+				Wait(() => Tray.Text == Tip("RecON_OneWord_En_US"));
 			}
-			Wait(() => Tray.Text == Tip("音声認識画面と未接続"));
+			Wait(() => Tray.Text == Tip("None"));
 			Assert.Equal(Form1.RecogStatus.OFF, Form1.mrecogStatus);
 		}
 
@@ -131,7 +131,7 @@ namespace Speach_Input.Tests
 				Get<ComboBox>(form17, "comboBox2").SelectedIndex = 1;
 				Assert.Equal(new[] { "LANG\ten-US", "OFF" }, new[] { page.Next(), page.Next() }.OrderBy(m => m));
 				Assert.Equal("ON\tStandard\ten-US", page.Next());
-				Wait(() => Form1.mStatus_ToChangeRecLang == Form1.Status_toChangeRecLang.NotChange && Tray.Text == Tip("標準モード", "英語を認識中"));
+				Wait(() => Form1.mStatus_ToChangeRecLang == Form1.Status_toChangeRecLang.NotChange && Tray.Text == Tip("RecON_Standard_En_US"));
 			}
 		}
 

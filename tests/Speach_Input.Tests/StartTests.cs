@@ -33,6 +33,19 @@ namespace Speach_Input.Tests
 		}
 
 		[Fact]
+		public void ReadSettings_PerUserFolderOverridesCommon_FixedSettingsOnlyFromCommon()
+		{
+			Directory.CreateDirectory(Program.initialsettingPath);
+			File.WriteAllText(Ini("iniDet.tsv"), "rec_lang\tja-JP\nFixedSettings\tFalse\nintHyoujiRatio\t80\n");
+			Directory.CreateDirectory(Form1.Startup_Folder);
+			File.WriteAllText(Path.Combine(Form1.Startup_Folder, "DetailSettings_Params.ini"), "rec_lang\ten-US\nFixedSettings\tTrue\n");
+			Form1.ReadSettings();
+			Assert.Equal("en-US", Form1.rec_lang);
+			Assert.False(Form1.FixedSettings);
+			Assert.Equal(Program.WindowSizeRatio * 0.8f, Program.WindowSize_Ratio2, 4);
+		}
+
+		[Fact]
 		public void MainWindow_ListsTables_SelectedTableIsStoredAndCorrects()
 		{
 			Assert.True(File.Exists(Path.Combine(Program.ExePath, "CorrectTable", "サンプル.tsv")));
