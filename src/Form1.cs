@@ -198,7 +198,6 @@ namespace Speach_Input
 			}
 			listBox.SelectedIndex = listBox.Items.IndexOf(corr_tableName);
 			if (listBox.SelectedIndex < 0 && listBox.Items.Count > 0) { listBox.SelectedIndex = 0; }
-			Load_CorrectTable();
 
 			mSpeechServer = new SpeechServer(checkBox3);
 			mSpeechServer.Start(WebSocket_Port);
