@@ -113,6 +113,14 @@ namespace Speach_Input.Tests
 		}
 
 		/// <summary>
+		/// A left click on an item of the panel's tray menu; the items act on mouse up.
+		/// </summary>
+		protected static void ClickTrayItem(Form17 form17, string item)
+		{
+			Call(form17, item + "_MouseUp", Get<ToolStripMenuItem>(form17, item), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+		}
+
+		/// <summary>
 		/// Pumps the UI thread until the condition holds or the time runs out.
 		/// </summary>
 		protected static bool Pump(Func<bool> until, int ms = 5000)

@@ -8,8 +8,6 @@ namespace Speach_Input.Tests
 {
 	public class PanelTests : AppTest
 	{
-		private static readonly MouseEventArgs LeftUp = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-
 		[Fact]
 		public void Panel_DragStoresPosition_HideKeepsItOpen()
 		{
@@ -64,12 +62,12 @@ namespace Speach_Input.Tests
 			Assert.True(form17.Width < width);
 
 			int button = Get<Button>(form17, "button1").Width;
-			Call(form17, "Item_MicBtnSize_MouseUp", Get<ToolStripMenuItem>(form17, "Item_MicBtnSize"), LeftUp);
+			ClickTrayItem(form17, "Item_MicBtnSize");
 			Assert.True(Get<ToolStripMenuItem>(form1, "Item_MicBtnSize").Checked);
 			Assert.True(Form1.MicBtnSize_Big);
 			Assert.InRange(Get<Button>(form17, "button1").Width - button * 2, -1, 1);
 
-			Call(form17, "Item_Ctr_Win_MouseUp", Get<ToolStripMenuItem>(form17, "Item_Ctr_Win"), LeftUp);
+			ClickTrayItem(form17, "Item_Ctr_Win");
 			Assert.True(Get<CheckBox>(form1, "checkBox3").Checked);
 			Assert.True(Form1.CtrWin_Input);
 		}
@@ -81,8 +79,8 @@ namespace Speach_Input.Tests
 			Form17 form17 = Get<Form17>(form1, "mform17");
 			foreach (string item in new[] { "Item_Detail_Setting", "Item_correctTable", "Item_ExtendCmd" })
 			{
-				Call(form17, item + "_MouseUp", Get<ToolStripMenuItem>(form17, item), LeftUp);
-				Call(form17, item + "_MouseUp", Get<ToolStripMenuItem>(form17, item), LeftUp);
+				ClickTrayItem(form17, item);
+				ClickTrayItem(form17, item);
 				Pump(100);
 			}
 			Assert.Equal(new[] { "「詳細設定」は既に開かれています。", "補正テーブルは既に開かれています。", "既に開かれています。" }, Messages);
@@ -93,11 +91,11 @@ namespace Speach_Input.Tests
 			form1.ShowInTaskbar = false;
 			form1.Visible = false;
 			Form1.MainWindow_Visible = false;
-			Call(form17, "Item_MainwindowVisible_MouseUp", Get<ToolStripMenuItem>(form17, "Item_MainwindowVisible"), LeftUp);
+			ClickTrayItem(form17, "Item_MainwindowVisible");
 			Assert.True(form1.Visible);
 			Assert.True(form1.ShowInTaskbar);
 
-			Call(form17, "Item_AppliExit_MouseUp", Get<ToolStripMenuItem>(form17, "Item_AppliExit"), LeftUp);
+			ClickTrayItem(form17, "Item_AppliExit");
 			Assert.True(form1.IsDisposed);
 			Assert.False(Form1.Gallavio_Voice_Open);
 		}

@@ -10,11 +10,9 @@ namespace Speach_Input.Tests
 {
 	public class SettingsTests : AppTest
 	{
-		private static readonly MouseEventArgs LeftUp = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-
 		private static T Open<T>(Form17 form17, string item) where T : Form
 		{
-			Call(form17, item + "_MouseUp", Get<ToolStripMenuItem>(form17, item), LeftUp);
+			ClickTrayItem(form17, item);
 			return OpenForms().OfType<T>().Single();
 		}
 

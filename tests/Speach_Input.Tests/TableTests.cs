@@ -29,7 +29,7 @@ namespace Speach_Input.Tests
 		private void Reopen()
 		{
 			Form17 form17 = Get<Form17>(form1, "mform17");
-			Call(form17, "Item_correctTable_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			ClickTrayItem(form17, "Item_correctTable");
 			form2 = OpenForms().OfType<Form2>().Single();
 			grid = Get<DataGridView>(form2, "dataGridView1");
 			Pump(200);
