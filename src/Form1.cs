@@ -199,6 +199,8 @@ namespace Speach_Input
 			listBox.SelectedIndex = listBox.Items.IndexOf(corr_tableName);
 			if (listBox.SelectedIndex < 0 && listBox.Items.Count > 0) { listBox.SelectedIndex = 0; }
 
+			// The panel's status loop, the wait dialog and Mono's sounds each hold a pool thread; keep enough ready that the server's socket work never waits behind them.
+			System.Threading.ThreadPool.SetMinThreads(32, 32);
 			mSpeechServer = new SpeechServer(checkBox3);
 			mSpeechServer.Start(WebSocket_Port);
 

@@ -26,12 +26,6 @@ namespace Speach_Input.Tests
 		protected readonly List<string> Messages = new List<string>();
 		protected DialogResult Form8Answer = DialogResult.Yes;
 
-		static AppTest()
-		{
-			// The panel's loop, the wait dialog and the socket library all run on pool threads.
-			ThreadPool.SetMinThreads(32, 32);
-		}
-
 		protected AppTest()
 		{
 			// The panel's status loop resumes through the UI thread's context, as under Application.Run.
@@ -43,6 +37,9 @@ namespace Speach_Input.Tests
 				if (f.FieldType.IsArray) { Array.Clear((Array)f.GetValue(null), 0, ((Array)f.GetValue(null)).Length); }
 				else { f.SetValue(null, defaults[f]); }
 			}
+			// Under Mono without a sound device a sound never ends and keeps its pool thread; all tests
+			// share one process, so only the test of the sounds turns them on.
+			Form1.sound_notice_RecOnOff = false;
 			SpeechServer.cmd_mouse_stop = true;
 			Form1.WebSocket_Port = ++port;
 			Program.initialsettingPath = Path.Combine(Dir, "ini");

@@ -22,13 +22,13 @@ namespace Speach_Input.Tests
 			Form1 form1 = Start();
 			Form16 form16 = Open<Form16>(Get<Form17>(form1, "mform17"), "Item_Detail_Setting");
 			Get<CheckBox>(form16, "checkBox1").Checked = true;
-			Get<CheckBox>(form16, "checkBox2").Checked = false;
+			Get<CheckBox>(form16, "checkBox2").Checked = true;
 			Get<CheckBox>(form16, "checkBox5").Checked = true;
 			Get<ComboBox>(form16, "comboBox2").SelectedIndex = (int)Form1.Rec_ONOFF_Pos.Bottom_Left;
 			Click(form16, "button1");
 
 			Assert.True(Form1.Enter_EmulateEnable);
-			Assert.False(Form1.sound_notice_RecOnOff);
+			Assert.True(Form1.sound_notice_RecOnOff);
 			Assert.True(Form1.use_SharedMemory_forRecStart);
 			Assert.Equal("音声によるEnterキーの操作：許可", Get<Label>(form1, "label13").Text);
 			Assert.Equal("共有メモリによる音声認識開始：有効", Get<Label>(form1, "label14").Text);

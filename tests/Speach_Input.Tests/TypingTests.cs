@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Speach_Input;
@@ -80,6 +81,35 @@ namespace Speach_Input.Tests
 			HoldCtrlWin(false);
 			Wait(() => !Form1.CtrWinPressed);
 			Assert.Equal("yes", Typed);
+		}
+
+		/// <summary>
+		/// The ON and OFF sounds hold pool threads (under Mono without a sound device, for good);
+		/// a phrase heard right after each ON is still typed at once.
+		/// </summary>
+		[Fact]
+		public void PhraseRightAfterEachOn_IsTypedAtOnce_WhileTheOnOffSoundsPlay()
+		{
+			Form1.sound_notice_RecOnOff = true;
+			StartTyping("");
+			Form17 form17 = OpenForms().OfType<Form17>().Single();
+			// The panel hands focus back to the window it saw in front: the xterm.
+			Wait(() => Get<nint>(typeof(Form17), "ActWin_imwd") == Form17.GetForegroundWindow());
+			string typed = "";
+			for (int i = 0; i < 3; i++)
+			{
+				foreach (string status in new[] { "OFF", "ON_Standard" })
+				{
+					Click(form17, "button1");
+					Wait(() => Form1.mrecogStatus == Form1.RecogStatus.Changing);
+					page.Send("STATUS\t" + status);
+					Wait(() => Form1.mrecogStatus.ToString() == status);
+					Pump(300); // the panel's loop sees the change and starts its sound
+				}
+				page.Send("RESULT\t" + i);
+				typed += i;
+				Wait(() => Typed == typed, 500);
+			}
 		}
 	}
 }
