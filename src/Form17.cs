@@ -1224,7 +1224,7 @@ namespace Speach_Input
 		/// </summary>
 		private void SetTopMost(nint hWnd, int x_pos, int y_pos)
 		{
-			uint uFlags = (uint)(SWP.NOSIZE | SWP.NOACTIVATE | SWP.FRAMECHANGED | SWP.HIDEWINDOW | SWP.NOOWNERZORDER | SWP.NOSENDCHANGING);
+			uint uFlags = (uint)(SWP.NOSIZE | SWP.NOACTIVATE | SWP.FRAMECHANGED | SWP.NOOWNERZORDER | SWP.NOSENDCHANGING);
 			SetWindowPos(hWnd, HWND_TOPMOST, x_pos, y_pos, 0, 0, uFlags);
 		}
 		/// <summary>

@@ -278,6 +278,10 @@ namespace Speach_Input
 				// form2_SizeMin tells other windows this one is minimised.
 				Form1.form2_SizeMin = true;
 			}
+			else
+			{
+				Form1.form2_SizeMin = false;
+			}
 
 			Cli_Height = this.ClientSize.Height;
 			if (this.dataGridView1.Top + Convert.ToInt32(20 * Program.WindowSize_Ratio2) < Cli_Height && this.WindowState != FormWindowState.Minimized)
