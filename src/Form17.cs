@@ -25,12 +25,12 @@ namespace Speach_Input
 		private System.Windows.Forms.Button button2;
 		private System.Windows.Forms.Button button3;
 
-		private static nint ActWin_imwd;
-		private static nint BackUpActWin_imwd;
-		private static nint NowWin_imwd;
-		private static nint NotTargetWin_imwd;
-		private static nint NotTargetWin2_imwd;
-		private static nint NotTargetWin3_imwd;
+		private static nint ActWin_hwnd;
+		private static nint BackUpActWin_hwnd;
+		private static nint NowWin_hwnd;
+		private static nint NotTargetWin_hwnd;
+		private static nint NotTargetWin2_hwnd;
+		private static nint NotTargetWin3_hwnd;
 		public static int cnt_forLoopCheck;
 
 		private enum SWP : int
@@ -944,8 +944,8 @@ namespace Speach_Input
 		{
 			// If opening the tray menu made the tracked window the foreground one, the earlier
 			// window is restored as the focus target.
-			NotTargetWin3_imwd = GetForegroundWindow();
-			if (ActWin_imwd == NotTargetWin3_imwd) { ActWin_imwd = BackUpActWin_imwd; }
+			NotTargetWin3_hwnd = GetForegroundWindow();
+			if (ActWin_hwnd == NotTargetWin3_hwnd) { ActWin_hwnd = BackUpActWin_hwnd; }
 
 			ToolStripMenuItem aM_Item = (ToolStripMenuItem)sender;
 			if (aM_Item.Checked == false)
@@ -962,8 +962,8 @@ namespace Speach_Input
 		}
 		private void Item_Lang_Ja_MouseUp(object sender, MouseEventArgs e)
 		{
-			NotTargetWin3_imwd = GetForegroundWindow();
-			if (ActWin_imwd == NotTargetWin3_imwd) { ActWin_imwd = BackUpActWin_imwd; }
+			NotTargetWin3_hwnd = GetForegroundWindow();
+			if (ActWin_hwnd == NotTargetWin3_hwnd) { ActWin_hwnd = BackUpActWin_hwnd; }
 
 			ToolStripMenuItem aM_Item = (ToolStripMenuItem)sender;
 			if (aM_Item.Checked == false)
@@ -986,10 +986,10 @@ namespace Speach_Input
 		{
 			if (e.Button == MouseButtons.Right)
 			{
-				NotTargetWin_imwd = GetForegroundWindow();
+				NotTargetWin_hwnd = GetForegroundWindow();
 				// Same correction as for the menu items: the window in front at the right click
 				// must not become the focus target.
-				if (ActWin_imwd == NotTargetWin_imwd) { ActWin_imwd = BackUpActWin_imwd; }
+				if (ActWin_hwnd == NotTargetWin_hwnd) { ActWin_hwnd = BackUpActWin_hwnd; }
 
 				this.Item_Dummy.Visible = true;
 				this.toolStripSeparator_dummy.Visible = true;
@@ -1216,7 +1216,7 @@ namespace Speach_Input
 			this.toolStripSeparator_dummy2.Visible = false;
 
 			// The menu handle is excluded from foreground tracking while the menu is open.
-			NotTargetWin2_imwd = mcontextMenuStrip.Handle;
+			NotTargetWin2_hwnd = mcontextMenuStrip.Handle;
 		}
 		/// <summary>
 		/// Places the window topmost at the given point. NOSIZE makes SetWindowPos ignore the zero
@@ -1232,11 +1232,11 @@ namespace Speach_Input
 		/// </summary>
 		private void Show_ActWindow()
 		{
-			if (ActWin_imwd != this.Handle)
+			if (ActWin_hwnd != this.Handle)
 			{
 				try
 				{
-					SetForegroundWindow(ActWin_imwd);
+					SetForegroundWindow(ActWin_hwnd);
 				}
 				catch { }
 			}
@@ -1987,14 +1987,14 @@ namespace Speach_Input
 				// be one of the excluded ones.
 				try
 				{
-					NowWin_imwd = GetForegroundWindow();
-					if (NowWin_imwd != Handle && NowWin_imwd != NotTargetWin_imwd && NowWin_imwd != NotTargetWin2_imwd)
+					NowWin_hwnd = GetForegroundWindow();
+					if (NowWin_hwnd != Handle && NowWin_hwnd != NotTargetWin_hwnd && NowWin_hwnd != NotTargetWin2_hwnd)
 					{
-						if (ActWin_imwd != NowWin_imwd)
+						if (ActWin_hwnd != NowWin_hwnd)
 						{
-							BackUpActWin_imwd = ActWin_imwd;
+							BackUpActWin_hwnd = ActWin_hwnd;
 						}
-						ActWin_imwd = NowWin_imwd;
+						ActWin_hwnd = NowWin_hwnd;
 					}
 				}
 				catch { }
@@ -2217,8 +2217,8 @@ namespace Speach_Input
 			{
 				// The window in front at the left click is excluded from tracking before the
 				// toggle, so focus returns to the window used before.
-				NotTargetWin_imwd = GetForegroundWindow();
-				if (ActWin_imwd == NotTargetWin_imwd) { ActWin_imwd = BackUpActWin_imwd; }
+				NotTargetWin_hwnd = GetForegroundWindow();
+				if (ActWin_hwnd == NotTargetWin_hwnd) { ActWin_hwnd = BackUpActWin_hwnd; }
 				Btn_Click();
 			}
 		}

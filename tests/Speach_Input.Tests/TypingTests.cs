@@ -94,7 +94,7 @@ namespace Speach_Input.Tests
 			StartTyping("");
 			Form17 form17 = OpenForms().OfType<Form17>().Single();
 			// The panel hands focus back to the window it saw in front: the xterm.
-			Wait(() => Get<nint>(typeof(Form17), "ActWin_imwd") == Form17.GetForegroundWindow());
+			Wait(() => Get<nint>(typeof(Form17), "ActWin_hwnd") == Form17.GetForegroundWindow());
 			string typed = "";
 			for (int i = 0; i < 3; i++)
 			{
