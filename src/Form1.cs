@@ -339,7 +339,7 @@ namespace Speach_Input
 			RecogMode mode = (comboBox4.SelectedIndex == 0) ? RecogMode.Standard : RecogMode.OneWord;
 			if (mode == mRecogMode) { return; }
 			mRecogMode = mode;
-			mRecogMode2 = (RecogMode2)(int)mode;
+			mRecogMode2 = (RecogMode2)mode;
 			if (mrecogStatus == RecogStatus.ON_Standard || mrecogStatus == RecogStatus.ON_Oneshot)
 			{
 				mstatus_ToChangeRecMode = Status_toChangeRecMode.Changing_toOFF;

@@ -241,7 +241,7 @@ namespace Speach_Input
 			}
 			else
 			{
-				Window_Size_Ratio_form17 = Program.WindowSizeRatio * (float)Form1.intHyoujiRatio_ONOFF/100;
+				Window_Size_Ratio_form17 = Program.WindowSizeRatio * Form1.intHyoujiRatio_ONOFF/100;
 			}
 
 			// The designer sizes must be captured before the first layout, since every later
@@ -440,7 +440,7 @@ namespace Speach_Input
 					// At least half of the window stays on screen at the left, and at least about
 					// 23% of its width at the right. For a width of 200, x is kept between -100
 					// and screen width minus 154. The top is kept fully on screen.
-					if (set_x <= Convert.ToInt32(-1 * this.Width / 2)) { set_x = Convert.ToInt32(-1 * this.Width / 2); }
+					if (set_x <= -1 * this.Width / 2) { set_x = -1 * this.Width / 2; }
 					if (set_x >= Convert.ToInt32(Program.PixelCnt_W - this.Width / 1.3)) { set_x = Convert.ToInt32(Program.PixelCnt_W - this.Width / 1.3); }
 
 					if (set_y <= (0)) { set_y = 0; }
@@ -552,26 +552,26 @@ namespace Speach_Input
 		/// </summary>
 		private void set_window_Layout()
 		{
-			this.Height = Convert.ToInt32(Convert.ToInt32(o_win_height * Window_Size_Ratio_form17) + Program.Off_H);
-			this.Width = Convert.ToInt32(Convert.ToInt32(o_win_width * Window_Size_Ratio_form17) + Program.Off_W);
+			this.Height = Convert.ToInt32(o_win_height * Window_Size_Ratio_form17) + Program.Off_H;
+			this.Width = Convert.ToInt32(o_win_width * Window_Size_Ratio_form17) + Program.Off_W;
 
 			this.label1.Top = Convert.ToInt32(o_label1_top * Window_Size_Ratio_form17);
 			this.label1.Height = Convert.ToInt32(o_label1_height * Window_Size_Ratio_form17);
 			this.label1.Width = Convert.ToInt32(o_label1_width * Window_Size_Ratio_form17);
-			this.label1.Font = new System.Drawing.Font("Meiryo UI", (float)(o_label1_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.label1.Font = new System.Drawing.Font("Meiryo UI", o_label1_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.label2.Height = Convert.ToInt32(o_label2_height * Window_Size_Ratio_form17);
 			this.label2.Width = Convert.ToInt32(o_label2_width * Window_Size_Ratio_form17);
-			this.label2.Font = new System.Drawing.Font("Meiryo UI", (float)(o_label2_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.label2.Font = new System.Drawing.Font("Meiryo UI", o_label2_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.comboBox1.Height = Convert.ToInt32(o_combobox1_height * Window_Size_Ratio_form17);
 			this.comboBox1.Width = Convert.ToInt32(o_combobox1_width * Window_Size_Ratio_form17);
-			this.comboBox1.Font = new System.Drawing.Font("Meiryo UI", (float)(o_combobox1_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.comboBox1.Font = new System.Drawing.Font("Meiryo UI", o_combobox1_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.comboBox2.Top = Convert.ToInt32(o_combobox2_top * Window_Size_Ratio_form17);
 			this.comboBox2.Height = Convert.ToInt32(o_combobox2_height * Window_Size_Ratio_form17);
 			this.comboBox2.Width = Convert.ToInt32(o_combobox2_width * Window_Size_Ratio_form17);
-			this.comboBox2.Font = new System.Drawing.Font("Meiryo UI", (float)(o_combobox2_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.comboBox2.Font = new System.Drawing.Font("Meiryo UI", o_combobox2_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.button1.Top = Convert.ToInt32(o_Btn1_top * Window_Size_Ratio_form17);
 			s_Btn1_HeightWidth = Convert.ToInt32(o_Btn1_width * Window_Size_Ratio_form17);
@@ -589,36 +589,36 @@ namespace Speach_Input
 				this.button1.Width = B_Btn1_HeightWidth;
 			}
 
-			this.button1.Font = new System.Drawing.Font("Meiryo UI", (float)(o_Btn1_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.button1.Font = new System.Drawing.Font("Meiryo UI", o_Btn1_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.button2.Top = Convert.ToInt32(o_Btn2_top * Window_Size_Ratio_form17);
 			this.button2.Height = Convert.ToInt32(o_Btn2_Height * Window_Size_Ratio_form17);
 			this.button2.Width = Convert.ToInt32(o_Btn2_width * Window_Size_Ratio_form17);
-			this.button2.Font = new System.Drawing.Font("Meiryo UI", (float)(o_Btn2_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.button2.Font = new System.Drawing.Font("Meiryo UI", o_Btn2_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.button3.Top = Convert.ToInt32(o_Btn3_top * Window_Size_Ratio_form17);
 			this.button3.Height = Convert.ToInt32(o_Btn3_Height * Window_Size_Ratio_form17);
 			this.button3.Width = Convert.ToInt32(o_Btn3_width * Window_Size_Ratio_form17);
-			this.button3.Font = new System.Drawing.Font("Meiryo UI", (float)(o_Btn3_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.button3.Font = new System.Drawing.Font("Meiryo UI", o_Btn3_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.pictureBox1.Height = Convert.ToInt32(o_picturebox1_height * Window_Size_Ratio_form17);
 			this.pictureBox1.Width = Convert.ToInt32(o_picturebox1_width * Window_Size_Ratio_form17);
-			this.pictureBox1.Font = new System.Drawing.Font("Meiryo UI", (float)(o_picturebox1_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.pictureBox1.Font = new System.Drawing.Font("Meiryo UI", o_picturebox1_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.pictureBox2.Height = Convert.ToInt32(o_picturebox2_height * Window_Size_Ratio_form17);
 			this.pictureBox2.Width = Convert.ToInt32(o_picturebox2_width * Window_Size_Ratio_form17);
-			this.pictureBox2.Font = new System.Drawing.Font("Meiryo UI", (float)(o_picturebox2_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.pictureBox2.Font = new System.Drawing.Font("Meiryo UI", o_picturebox2_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.pictureBox3.Height = Convert.ToInt32(o_picturebox3_height * Window_Size_Ratio_form17);
 			this.pictureBox3.Width = Convert.ToInt32(o_picturebox3_width * Window_Size_Ratio_form17);
-			this.pictureBox3.Font = new System.Drawing.Font("Meiryo UI", (float)(o_picturebox3_FontSize * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+			this.pictureBox3.Font = new System.Drawing.Font("Meiryo UI", o_picturebox3_FontSize * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			this.label1.Left = Convert.ToInt32(Window_Size_Ratio_form17 * 20.0f);
 			this.label2.Left = this.label1.Left;
 			this.button1.Left = this.label1.Right + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
 			this.button3.Left = this.button1.Right + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
 			this.button2.Left = this.button3.Right + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
-			this.comboBox1.Top = Convert.ToInt32(this.button1.Bottom + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f));
+			this.comboBox1.Top = this.button1.Bottom + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
 			this.comboBox2.Top = this.comboBox1.Bottom;
 			// The selectors' right edge lines up with the right edge of the full button row,
 			// counted with the small mic button: label, small button, three gaps and two buttons.
@@ -627,9 +627,9 @@ namespace Speach_Input
 			this.comboBox2.Left = this.comboBox1.Left;
 			this.pictureBox2.Left = this.comboBox2.Left - this.pictureBox2.Width - Convert.ToInt32(Window_Size_Ratio_form17 * 1.0f);
 			this.pictureBox3.Left = this.comboBox1.Left - this.pictureBox3.Width - Convert.ToInt32(Window_Size_Ratio_form17 * 2.0f);
-			this.pictureBox2.Top = Convert.ToInt32((this.comboBox2.Top + this.comboBox2.Bottom) / 2 - this.pictureBox2.Height / 2);
-			this.pictureBox3.Top = Convert.ToInt32((this.comboBox1.Top + this.comboBox1.Bottom) / 2 - this.pictureBox3.Height / 2);
-			this.pictureBox1.Top = Convert.ToInt32((this.pictureBox2.Top + this.pictureBox3.Top) / 2);
+			this.pictureBox2.Top = (this.comboBox2.Top + this.comboBox2.Bottom) / 2 - this.pictureBox2.Height / 2;
+			this.pictureBox3.Top = (this.comboBox1.Top + this.comboBox1.Bottom) / 2 - this.pictureBox3.Height / 2;
+			this.pictureBox1.Top = (this.pictureBox2.Top + this.pictureBox3.Top) / 2;
 
 			// Small height ends just below the mic button. Large height ends below the language
 			// selector. button3 and SizeChanged use these to tell small from large.
@@ -637,7 +637,7 @@ namespace Speach_Input
 			Cli_Height_B = Convert.ToInt32(this.comboBox2.Bottom + Window_Size_Ratio_form17 * 6.0f);
 
 			this.pictureBox1.Left = this.label2.Right + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
-			this.label2.Top = Convert.ToInt32(pictureBox1.Top + pictureBox1.Height / 2 - label2.Height / 2);
+			this.label2.Top = pictureBox1.Top + pictureBox1.Height / 2 - label2.Height / 2;
 
 			if (Form1.F17_MicBtn_Only)///////////////////////////////////////////////////////////////////　マイクボタンのみ表示の場合　の処理
 			{
@@ -794,8 +794,8 @@ namespace Speach_Input
 				// The effective ratio is never below 1. For example, 1.25 times 70% gives 0.875,
 				// which is raised to 1. With a screen ratio of 1 or below, the setting is forced
 				// to 100.
-				if (((Program.WindowSizeRatio) * (float)(input_f17_ratio) / 100.0f) < 1.0f) { Window_Size_Ratio_form17 = 1.0f; }
-				else { Window_Size_Ratio_form17 = (Program.WindowSizeRatio) * (float)(input_f17_ratio) / 100.0f; }
+				if (Program.WindowSizeRatio * input_f17_ratio / 100.0f < 1.0f) { Window_Size_Ratio_form17 = 1.0f; }
+				else { Window_Size_Ratio_form17 = Program.WindowSizeRatio * input_f17_ratio / 100.0f; }
 				if (Program.WindowSizeRatio <= 1.0f) { Window_Size_Ratio_form17 = 1.0f; input_f17_ratio = 100; }
 				if (input_f17_ratio == Form1.intHyoujiRatio_ONOFF) { return; }
 				Form1.intHyoujiRatio_ONOFF = input_f17_ratio;
@@ -1259,10 +1259,10 @@ namespace Speach_Input
 			{
 				this.Left += e.X - this.mousePoint.X;
 				this.Top += e.Y - this.mousePoint.Y;
-				Form1.WinPos_ONOFF_X = ((float)this.Left / (float)Program.PixelCnt_W);
-				Form1.WinPos_ONOFF_Y = ((float)this.Top / (float)Program.PixelCnt_H);
-				Form1.WinSize_ONOFF_X = ((float)this.ClientSize.Width / (float)Program.PixelCnt_W);
-				Form1.WinSize_ONOFF_Y = ((float)this.ClientSize.Height / (float)Program.PixelCnt_H);
+				Form1.WinPos_ONOFF_X = ((float)this.Left / Program.PixelCnt_W);
+				Form1.WinPos_ONOFF_Y = ((float)this.Top / Program.PixelCnt_H);
+				Form1.WinSize_ONOFF_X = ((float)this.ClientSize.Width / Program.PixelCnt_W);
+				Form1.WinSize_ONOFF_Y = ((float)this.ClientSize.Height / Program.PixelCnt_H);
 			}
 		}
 
@@ -2032,10 +2032,10 @@ namespace Speach_Input
 		/// </summary>
 		private void Form17_Closing(object sender, CancelEventArgs e)
 		{
-			Form1.WinPos_ONOFF_X = ((float)this.Left / (float)Program.PixelCnt_W);
-			Form1.WinPos_ONOFF_Y = ((float)this.Top / (float)Program.PixelCnt_H);
-			Form1.WinSize_ONOFF_X = ((float)this.ClientSize.Width / (float)Program.PixelCnt_W);
-			Form1.WinSize_ONOFF_Y = ((float)this.ClientSize.Height / (float)Program.PixelCnt_H);
+			Form1.WinPos_ONOFF_X = ((float)this.Left / Program.PixelCnt_W);
+			Form1.WinPos_ONOFF_Y = ((float)this.Top / Program.PixelCnt_H);
+			Form1.WinSize_ONOFF_X = ((float)this.ClientSize.Width / Program.PixelCnt_W);
+			Form1.WinSize_ONOFF_Y = ((float)this.ClientSize.Height / Program.PixelCnt_H);
 
 			if (Form1.Gallavio_Voice_Open)
 			{
@@ -2202,7 +2202,7 @@ namespace Speach_Input
 		/// </summary>
 		private void button3_Click(object sender, EventArgs e)
 		{
-			if (Convert.ToInt32(this.ClientSize.Height) < Cli_Height_B)
+			if (this.ClientSize.Height < Cli_Height_B)
 			{ // Smallならbigに
 				this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, Form_CliSize_B.Height);
 			}
@@ -2300,7 +2300,7 @@ namespace Speach_Input
 			this.button1.Height = Convert.ToInt32(this.button1.Height * Window_Size_Ratio_form17);
 			this.button1.Width = Convert.ToInt32(this.button1.Width * Window_Size_Ratio_form17);
 			this.button1.Font
-				= new System.Drawing.Font("Meiryo UI", (float)(this.button1.Font.Size * Window_Size_Ratio_form17), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+				= new System.Drawing.Font("Meiryo UI", this.button1.Font.Size * Window_Size_Ratio_form17, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
 			int bun;
 			if (Form1.MicBtnSize_Big)
@@ -2330,12 +2330,12 @@ namespace Speach_Input
 
 			this.button3.Left = Btn1_left + this.button1.Width + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
 			this.button2.Left = this.button3.Right + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
-			this.comboBox1.Top = Convert.ToInt32(this.button1.Bottom + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f));
+			this.comboBox1.Top = this.button1.Bottom + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
 			this.comboBox2.Top = this.comboBox1.Bottom;
 			this.pictureBox1.Top = this.comboBox1.Top;
-			this.pictureBox2.Top = Convert.ToInt32((this.comboBox2.Top + this.comboBox2.Bottom) / 2 - this.pictureBox2.Height / 2);
-			this.pictureBox3.Top = Convert.ToInt32((this.comboBox1.Top + this.comboBox1.Bottom) / 2 - this.pictureBox3.Height / 2);
-			this.pictureBox1.Top = Convert.ToInt32((this.pictureBox2.Top + this.pictureBox3.Top) / 2);
+			this.pictureBox2.Top = (this.comboBox2.Top + this.comboBox2.Bottom) / 2 - this.pictureBox2.Height / 2;
+			this.pictureBox3.Top = (this.comboBox1.Top + this.comboBox1.Bottom) / 2 - this.pictureBox3.Height / 2;
+			this.pictureBox1.Top = (this.pictureBox2.Top + this.pictureBox3.Top) / 2;
 
 			Cli_Height_S = Convert.ToInt32(this.button1.Top + this.button1.Height + Window_Size_Ratio_form17 * 2.0f);
 			Cli_Height_B = Convert.ToInt32(this.comboBox2.Top + this.comboBox2.Height + Window_Size_Ratio_form17 * 6.0f);
@@ -2345,7 +2345,7 @@ namespace Speach_Input
 			Form_CliSize_B = new System.Drawing.Size(Cli_Width, Cli_Height_B);
 
 			this.pictureBox1.Left = this.label2.Right + Convert.ToInt32(Window_Size_Ratio_form17 * 4.0f);
-			this.label2.Top = Convert.ToInt32(pictureBox1.Top + pictureBox1.Height / 2 - label2.Height / 2);
+			this.label2.Top = pictureBox1.Top + pictureBox1.Height / 2 - label2.Height / 2;
 
 			if (!Form1.F17_MicBtn_Only)
 			{

@@ -85,7 +85,7 @@ namespace Speach_Input
 			// Position and size are stored as fractions of the screen pixel count, so they carry
 			// over between resolutions. Example: WinPos_Correct_X 0.25 on a 1920 px wide screen
 			// gives Left = 480.
-			if (Form1.MainAndCorrectTableWindow_SizeAndPos_LastValue && Form1.WinPos_Correct_X > -1.2 && Form1.WinPos_Correct_Y > -1.2 && Form1.WinSize_Correct_X > (float)0 && Form1.WinSize_Correct_Y > (float)0) // ウィンドウの位置とサイズを復元するか&&保存されていた終了時ウィンドウ位置の設定値がデフォルト値でないか（-1.2で保存されているか）→位置復元時
+			if (Form1.MainAndCorrectTableWindow_SizeAndPos_LastValue && Form1.WinPos_Correct_X > -1.2 && Form1.WinPos_Correct_Y > -1.2 && Form1.WinSize_Correct_X > 0 && Form1.WinSize_Correct_Y > 0) // ウィンドウの位置とサイズを復元するか&&保存されていた終了時ウィンドウ位置の設定値がデフォルト値でないか（-1.2で保存されているか）→位置復元時
 			{
 				this.StartPosition = FormStartPosition.Manual;
 				this.Left = Convert.ToInt32(Form1.WinPos_Correct_X * Program.PixelCnt_W);
@@ -166,9 +166,9 @@ namespace Speach_Input
 		/// </summary>
 		private void TextBox2_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (!(e.KeyChar >= (int)48 && e.KeyChar <= (int)57))
+			if (!(e.KeyChar >= '0' && e.KeyChar <= '9'))
 			{
-				if (!(e.KeyChar == (int)8 || e.KeyChar == (int)22 || e.KeyChar == (char)0xff10 || e.KeyChar == (char)0xff11 || e.KeyChar == (char)0xff12 || e.KeyChar == (char)0xff13 || e.KeyChar == (char)0xff14 || e.KeyChar == (char)0xff15 || e.KeyChar == (char)0xff16 || e.KeyChar == (char)0xff17 || e.KeyChar == (char)0xff18 || e.KeyChar == (char)0xff19))
+				if (!(e.KeyChar == 8 || e.KeyChar == 22 || e.KeyChar == (char)0xff10 || e.KeyChar == (char)0xff11 || e.KeyChar == (char)0xff12 || e.KeyChar == (char)0xff13 || e.KeyChar == (char)0xff14 || e.KeyChar == (char)0xff15 || e.KeyChar == (char)0xff16 || e.KeyChar == (char)0xff17 || e.KeyChar == (char)0xff18 || e.KeyChar == (char)0xff19))
 				{
 					e.Handled = (true);
 				}
@@ -177,9 +177,9 @@ namespace Speach_Input
 
 		private void TextBox1_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (!(e.KeyChar >= (int)48 && e.KeyChar <= (int)57))
+			if (!(e.KeyChar >= '0' && e.KeyChar <= '9'))
 			{
-				if (!(e.KeyChar == (int)8 || e.KeyChar == (int)22 || e.KeyChar == (char)0xff10 || e.KeyChar == (char)0xff11 || e.KeyChar == (char)0xff12 || e.KeyChar == (char)0xff13 || e.KeyChar == (char)0xff14 || e.KeyChar == (char)0xff15 || e.KeyChar == (char)0xff16 || e.KeyChar == (char)0xff17 || e.KeyChar == (char)0xff18 || e.KeyChar == (char)0xff19))
+				if (!(e.KeyChar == 8 || e.KeyChar == 22 || e.KeyChar == (char)0xff10 || e.KeyChar == (char)0xff11 || e.KeyChar == (char)0xff12 || e.KeyChar == (char)0xff13 || e.KeyChar == (char)0xff14 || e.KeyChar == (char)0xff15 || e.KeyChar == (char)0xff16 || e.KeyChar == (char)0xff17 || e.KeyChar == (char)0xff18 || e.KeyChar == (char)0xff19))
 				{
 					e.Handled = (true);
 				}
@@ -192,8 +192,8 @@ namespace Speach_Input
 		/// </summary>
 		private void Form2_Deactivate(object sender, EventArgs e)
 		{
-			Form1.WinScroll_Correct_X = (float)Form1.temp_WinScroll_Correct_X / (float)Program.PixelCnt_W;
-			Form1.WinScroll_Correct_Y = (float)Form1.temp_WinScroll_Correct_Y / (float)Program.PixelCnt_H;
+			Form1.WinScroll_Correct_X = (float)Form1.temp_WinScroll_Correct_X / Program.PixelCnt_W;
+			Form1.WinScroll_Correct_Y = (float)Form1.temp_WinScroll_Correct_Y / Program.PixelCnt_H;
 		}
 
 		/// <summary>
@@ -264,8 +264,8 @@ namespace Speach_Input
 			if (this.WindowState != FormWindowState.Minimized && frm2_location_output_enable == true)
 			{
 				// The restored scroll is reapplied because a resize can reset the panel's scroll.
-				Form1.WinSize_Correct_X = (float)this.ClientSize.Width / (float)Program.PixelCnt_W;
-				Form1.WinSize_Correct_Y = (float)this.ClientSize.Height / (float)Program.PixelCnt_H;
+				Form1.WinSize_Correct_X = (float)this.ClientSize.Width / Program.PixelCnt_W;
+				Form1.WinSize_Correct_Y = (float)this.ClientSize.Height / Program.PixelCnt_H;
 				this.panel1.AutoScrollPosition = new System.Drawing.Point(-1 * Form1.temp_WinScroll_Correct_X, -1 * Form1.temp_WinScroll_Correct_Y);
 			}
 
@@ -398,12 +398,12 @@ namespace Speach_Input
 				Form1.temp_WinPos_Correct_Y = this.Top;
 				Form1.temp_WinScroll_Correct_X = panel1.AutoScrollPosition.X;
 				Form1.temp_WinScroll_Correct_Y = panel1.AutoScrollPosition.Y;
-				Form1.WinSize_Correct_X = (float)this.ClientSize.Width / (float)Program.PixelCnt_W;
-				Form1.WinSize_Correct_Y = (float)this.ClientSize.Height / (float)Program.PixelCnt_H;
-				Form1.WinPos_Correct_X = (float)Form1.temp_WinPos_Correct_X / (float)Program.PixelCnt_W;
-				Form1.WinPos_Correct_Y = (float)Form1.temp_WinPos_Correct_Y / (float)Program.PixelCnt_H;
-				Form1.WinScroll_Correct_X = (float)Form1.temp_WinScroll_Correct_X / (float)Program.PixelCnt_W;
-				Form1.WinScroll_Correct_Y = (float)Form1.temp_WinScroll_Correct_Y / (float)Program.PixelCnt_H;
+				Form1.WinSize_Correct_X = (float)this.ClientSize.Width / Program.PixelCnt_W;
+				Form1.WinSize_Correct_Y = (float)this.ClientSize.Height / Program.PixelCnt_H;
+				Form1.WinPos_Correct_X = (float)Form1.temp_WinPos_Correct_X / Program.PixelCnt_W;
+				Form1.WinPos_Correct_Y = (float)Form1.temp_WinPos_Correct_Y / Program.PixelCnt_H;
+				Form1.WinScroll_Correct_X = (float)Form1.temp_WinScroll_Correct_X / Program.PixelCnt_W;
+				Form1.WinScroll_Correct_Y = (float)Form1.temp_WinScroll_Correct_Y / Program.PixelCnt_H;
 			}
 
 			// label1's text is the edit-mode flag used throughout this class. Closing while it
@@ -941,10 +941,10 @@ namespace Speach_Input
 				{
 					if (isEffectiveRows[x] == true)
 					{
-						this.dataGridView1.Rows[x].Cells[0].Value = (object)temp1[x];
-						this.dataGridView1.Rows[x].Cells[1].Value = (object)temp2[x];
-						this.dataGridView1.Rows[x].Cells[2].Value = (object)temp3[x];
-						this.dataGridView1.Rows[x].Cells[3].Value = (object)temp4[x];
+						this.dataGridView1.Rows[x].Cells[0].Value = temp1[x];
+						this.dataGridView1.Rows[x].Cells[1].Value = temp2[x];
+						this.dataGridView1.Rows[x].Cells[2].Value = temp3[x];
+						this.dataGridView1.Rows[x].Cells[3].Value = temp4[x];
 					}
 					this.dataGridView1.CurrentCell = this.dataGridView1.Rows[Math.Max(currentRow - 1, 0)].Cells[0];
 					if (isSelected[x] == true)
@@ -1117,10 +1117,10 @@ namespace Speach_Input
 				{
 					if (isEffectiveRows[x] == true)
 					{
-						this.dataGridView1.Rows[x].Cells[0].Value = (object)temp1[x];
-						this.dataGridView1.Rows[x].Cells[1].Value = (object)temp2[x];
-						this.dataGridView1.Rows[x].Cells[2].Value = (object)temp3[x];
-						this.dataGridView1.Rows[x].Cells[3].Value = (object)temp4[x];
+						this.dataGridView1.Rows[x].Cells[0].Value = temp1[x];
+						this.dataGridView1.Rows[x].Cells[1].Value = temp2[x];
+						this.dataGridView1.Rows[x].Cells[2].Value = temp3[x];
+						this.dataGridView1.Rows[x].Cells[3].Value = temp4[x];
 					}
 					this.dataGridView1.CurrentCell = this.dataGridView1.Rows[Math.Min(currentRow + 1, rows - 1)].Cells[0];
 					if (isSelected[x] == true)
@@ -1269,7 +1269,7 @@ namespace Speach_Input
 					}
 					for (int x2 = 0; x2 <= 3; x2++)
 					{
-						dataGridView1.Rows[x + 1].Cells[x2].Value = (object)cellValues[x2];
+						dataGridView1.Rows[x + 1].Cells[x2].Value = cellValues[x2];
 					}
 				}
 				dataGridView1.CurrentCell = dataGridView1[currentColumn, currentRow];
@@ -1522,141 +1522,141 @@ namespace Speach_Input
 			button1.Top = Convert.ToInt32(button1.Top * Program.WindowSize_Ratio2);
 			button1.Height = Convert.ToInt32(button1.Height * Program.WindowSize_Ratio2);
 			button1.Width = Convert.ToInt32(button1.Width * Program.WindowSize_Ratio2);
-			button1.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button1.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button1.Font = new System.Drawing.Font("Meiryo UI", this.button1.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button2.Left = Convert.ToInt32(button2.Left * Program.WindowSize_Ratio2);
 			button2.Top = Convert.ToInt32(button2.Top * Program.WindowSize_Ratio2);
 			button2.Height = Convert.ToInt32(button2.Height * Program.WindowSize_Ratio2);
 			button2.Width = Convert.ToInt32(button2.Width * Program.WindowSize_Ratio2);
-			button2.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button2.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button2.Font = new System.Drawing.Font("Meiryo UI", this.button2.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button3.Left = Convert.ToInt32(button3.Left * Program.WindowSize_Ratio2);
 			button3.Top = Convert.ToInt32(button3.Top * Program.WindowSize_Ratio2);
 			button3.Height = Convert.ToInt32(button3.Height * Program.WindowSize_Ratio2);
 			button3.Width = Convert.ToInt32(button3.Width * Program.WindowSize_Ratio2);
-			button3.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button3.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button3.Font = new System.Drawing.Font("Meiryo UI", this.button3.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button4.Left = Convert.ToInt32(button4.Left * Program.WindowSize_Ratio2);
 			button4.Top = Convert.ToInt32(button4.Top * Program.WindowSize_Ratio2);
 			button4.Height = Convert.ToInt32(button4.Height * Program.WindowSize_Ratio2);
 			button4.Width = Convert.ToInt32(button4.Width * Program.WindowSize_Ratio2);
-			button4.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button4.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button4.Font = new System.Drawing.Font("Meiryo UI", this.button4.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button5.Left = Convert.ToInt32(button5.Left * Program.WindowSize_Ratio2);
 			button5.Top = Convert.ToInt32(button5.Top * Program.WindowSize_Ratio2);
 			button5.Height = Convert.ToInt32(button5.Height * Program.WindowSize_Ratio2);
 			button5.Width = Convert.ToInt32(button5.Width * Program.WindowSize_Ratio2);
-			button5.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button5.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button5.Font = new System.Drawing.Font("Meiryo UI", this.button5.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button6.Left = Convert.ToInt32(button6.Left * Program.WindowSize_Ratio2);
 			button6.Top = Convert.ToInt32(button6.Top * Program.WindowSize_Ratio2);
 			button6.Height = Convert.ToInt32(button6.Height * Program.WindowSize_Ratio2);
 			button6.Width = Convert.ToInt32(button6.Width * Program.WindowSize_Ratio2);
-			button6.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button6.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button6.Font = new System.Drawing.Font("Meiryo UI", this.button6.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button7.Left = Convert.ToInt32(button7.Left * Program.WindowSize_Ratio2);
 			button7.Top = Convert.ToInt32(button7.Top * Program.WindowSize_Ratio2);
 			button7.Height = Convert.ToInt32(button7.Height * Program.WindowSize_Ratio2);
 			button7.Width = Convert.ToInt32(button7.Width * Program.WindowSize_Ratio2);
-			button7.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button7.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button7.Font = new System.Drawing.Font("Meiryo UI", this.button7.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button8.Left = Convert.ToInt32(button8.Left * Program.WindowSize_Ratio2);
 			button8.Top = Convert.ToInt32(button8.Top * Program.WindowSize_Ratio2);
 			button8.Height = Convert.ToInt32(button8.Height * Program.WindowSize_Ratio2);
 			button8.Width = Convert.ToInt32(button8.Width * Program.WindowSize_Ratio2);
-			button8.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button8.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button8.Font = new System.Drawing.Font("Meiryo UI", this.button8.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button9.Left = Convert.ToInt32(button9.Left * Program.WindowSize_Ratio2);
 			button9.Top = Convert.ToInt32(button9.Top * Program.WindowSize_Ratio2);
 			button9.Height = Convert.ToInt32(button9.Height * Program.WindowSize_Ratio2);
 			button9.Width = Convert.ToInt32(button9.Width * Program.WindowSize_Ratio2);
-			button9.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button9.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button9.Font = new System.Drawing.Font("Meiryo UI", this.button9.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button10.Left = Convert.ToInt32(button10.Left * Program.WindowSize_Ratio2);
 			button10.Top = Convert.ToInt32(button10.Top * Program.WindowSize_Ratio2);
 			button10.Height = Convert.ToInt32(button10.Height * Program.WindowSize_Ratio2);
 			button10.Width = Convert.ToInt32(button10.Width * Program.WindowSize_Ratio2);
-			button10.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button10.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button10.Font = new System.Drawing.Font("Meiryo UI", this.button10.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button11.Left = Convert.ToInt32(button11.Left * Program.WindowSize_Ratio2);
 			button11.Top = Convert.ToInt32(button11.Top * Program.WindowSize_Ratio2);
 			button11.Height = Convert.ToInt32(button11.Height * Program.WindowSize_Ratio2);
 			button11.Width = Convert.ToInt32(button11.Width * Program.WindowSize_Ratio2);
-			button11.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button11.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button11.Font = new System.Drawing.Font("Meiryo UI", this.button11.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button12.Left = Convert.ToInt32(button12.Left * Program.WindowSize_Ratio2);
 			button12.Top = Convert.ToInt32(button12.Top * Program.WindowSize_Ratio2);
 			button12.Height = Convert.ToInt32(button12.Height * Program.WindowSize_Ratio2);
 			button12.Width = Convert.ToInt32(button12.Width * Program.WindowSize_Ratio2);
-			button12.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button12.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button12.Font = new System.Drawing.Font("Meiryo UI", this.button12.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button13.Left = Convert.ToInt32(button13.Left * Program.WindowSize_Ratio2);
 			button13.Top = Convert.ToInt32(button13.Top * Program.WindowSize_Ratio2);
 			button13.Height = Convert.ToInt32(button13.Height * Program.WindowSize_Ratio2);
 			button13.Width = Convert.ToInt32(button13.Width * Program.WindowSize_Ratio2);
-			button13.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button13.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button13.Font = new System.Drawing.Font("Meiryo UI", this.button13.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button14.Left = Convert.ToInt32(button14.Left * Program.WindowSize_Ratio2);
 			button14.Top = Convert.ToInt32(button14.Top * Program.WindowSize_Ratio2);
 			button14.Height = Convert.ToInt32(button14.Height * Program.WindowSize_Ratio2);
 			button14.Width = Convert.ToInt32(button14.Width * Program.WindowSize_Ratio2);
-			button14.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button14.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button14.Font = new System.Drawing.Font("Meiryo UI", this.button14.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button15.Left = Convert.ToInt32(button15.Left * Program.WindowSize_Ratio2);
 			button15.Top = Convert.ToInt32(button15.Top * Program.WindowSize_Ratio2);
 			button15.Height = Convert.ToInt32(button15.Height * Program.WindowSize_Ratio2);
 			button15.Width = Convert.ToInt32(button15.Width * Program.WindowSize_Ratio2);
-			button15.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button15.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button15.Font = new System.Drawing.Font("Meiryo UI", this.button15.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button16.Left = Convert.ToInt32(button16.Left * Program.WindowSize_Ratio2);
 			button16.Top = Convert.ToInt32(button16.Top * Program.WindowSize_Ratio2);
 			button16.Height = Convert.ToInt32(button16.Height * Program.WindowSize_Ratio2);
 			button16.Width = Convert.ToInt32(button16.Width * Program.WindowSize_Ratio2);
-			button16.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button16.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button16.Font = new System.Drawing.Font("Meiryo UI", this.button16.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button17.Left = Convert.ToInt32(button17.Left * Program.WindowSize_Ratio2);
 			button17.Top = Convert.ToInt32(button17.Top * Program.WindowSize_Ratio2);
 			button17.Height = Convert.ToInt32(button17.Height * Program.WindowSize_Ratio2);
 			button17.Width = Convert.ToInt32(button17.Width * Program.WindowSize_Ratio2);
-			button17.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button17.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button17.Font = new System.Drawing.Font("Meiryo UI", this.button17.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button18.Left = Convert.ToInt32(button18.Left * Program.WindowSize_Ratio2);
 			button18.Top = Convert.ToInt32(button18.Top * Program.WindowSize_Ratio2);
 			button18.Height = Convert.ToInt32(button18.Height * Program.WindowSize_Ratio2);
 			button18.Width = Convert.ToInt32(button18.Width * Program.WindowSize_Ratio2);
-			button18.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button18.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button18.Font = new System.Drawing.Font("Meiryo UI", this.button18.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			button19.Left = Convert.ToInt32(button19.Left * Program.WindowSize_Ratio2);
 			button19.Top = Convert.ToInt32(button19.Top * Program.WindowSize_Ratio2);
 			button19.Height = Convert.ToInt32(button19.Height * Program.WindowSize_Ratio2);
 			button19.Width = Convert.ToInt32(button19.Width * Program.WindowSize_Ratio2);
-			button19.Font = new System.Drawing.Font("Meiryo UI", (float)(this.button19.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			button19.Font = new System.Drawing.Font("Meiryo UI", this.button19.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			label1.Left = Convert.ToInt32(label1.Left * Program.WindowSize_Ratio2);
 			label1.Top = Convert.ToInt32(label1.Top * Program.WindowSize_Ratio2);
 			label1.Height = Convert.ToInt32(label1.Height * Program.WindowSize_Ratio2);
 			label1.Width = Convert.ToInt32(label1.Width * Program.WindowSize_Ratio2);
-			label1.Font = new System.Drawing.Font("Meiryo UI", (float)(this.label1.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			label1.Font = new System.Drawing.Font("Meiryo UI", this.label1.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			label2.Left = Convert.ToInt32(label2.Left * Program.WindowSize_Ratio2);
 			label2.Top = Convert.ToInt32(label2.Top * Program.WindowSize_Ratio2);
 			label2.Height = Convert.ToInt32(label2.Height * Program.WindowSize_Ratio2);
 			label2.Width = Convert.ToInt32(label2.Width * Program.WindowSize_Ratio2);
-			label2.Font = new System.Drawing.Font("Meiryo UI", (float)(this.label2.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			label2.Font = new System.Drawing.Font("Meiryo UI", this.label2.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			label3.Left = Convert.ToInt32(label3.Left * Program.WindowSize_Ratio2);
 			label3.Top = Convert.ToInt32(label3.Top * Program.WindowSize_Ratio2);
 			label3.Height = Convert.ToInt32(label3.Height * Program.WindowSize_Ratio2);
 			label3.Width = Convert.ToInt32(label3.Width * Program.WindowSize_Ratio2);
-			label3.Font = new System.Drawing.Font("Meiryo UI", (float)(this.label3.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			label3.Font = new System.Drawing.Font("Meiryo UI", this.label3.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			label4.Left = Convert.ToInt32(label4.Left * Program.WindowSize_Ratio2);
 			label4.Top = Convert.ToInt32(label4.Top * Program.WindowSize_Ratio2);
 			label4.Height = Convert.ToInt32(label4.Height * Program.WindowSize_Ratio2);
 			label4.Width = Convert.ToInt32(label4.Width * Program.WindowSize_Ratio2);
-			label4.Font = new System.Drawing.Font("Meiryo UI", (float)(this.label4.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			label4.Font = new System.Drawing.Font("Meiryo UI", this.label4.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			label5.Left = Convert.ToInt32(label5.Left * Program.WindowSize_Ratio2);
 			label5.Top = Convert.ToInt32(label5.Top * Program.WindowSize_Ratio2);
 			label5.Height = Convert.ToInt32(label5.Height * Program.WindowSize_Ratio2);
 			label5.Width = Convert.ToInt32(label5.Width * Program.WindowSize_Ratio2);
-			label5.Font = new System.Drawing.Font("Meiryo UI", (float)(this.label5.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			label5.Font = new System.Drawing.Font("Meiryo UI", this.label5.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			dataGridView1.Left = Convert.ToInt32(dataGridView1.Left * Program.WindowSize_Ratio2);
 			dataGridView1.Top = Convert.ToInt32(dataGridView1.Top * Program.WindowSize_Ratio2);
@@ -1664,34 +1664,34 @@ namespace Speach_Input
 			dataGridView1.Width = Convert.ToInt32(dataGridView1.Width * Program.WindowSize_Ratio2);
 			// The grid font is set from a fixed 12 px rather than its current size, so it does not
 			// compound with other scaling.
-			dataGridView1.Font = new System.Drawing.Font("Meiryo UI", (float)(12 * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			dataGridView1.Font = new System.Drawing.Font("Meiryo UI", 12 * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			groupBox1.Left = Convert.ToInt32(groupBox1.Left * Program.WindowSize_Ratio2);
 			groupBox1.Top = Convert.ToInt32(groupBox1.Top * Program.WindowSize_Ratio2);
 			groupBox1.Height = Convert.ToInt32(groupBox1.Height * Program.WindowSize_Ratio2);
 			groupBox1.Width = Convert.ToInt32(groupBox1.Width * Program.WindowSize_Ratio2);
-			groupBox1.Font = new System.Drawing.Font("Meiryo UI", (float)(this.groupBox1.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			groupBox1.Font = new System.Drawing.Font("Meiryo UI", this.groupBox1.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			groupBox2.Left = Convert.ToInt32(groupBox2.Left * Program.WindowSize_Ratio2);
 			groupBox2.Top = Convert.ToInt32(groupBox2.Top * Program.WindowSize_Ratio2);
 			groupBox2.Height = Convert.ToInt32(groupBox2.Height * Program.WindowSize_Ratio2);
 			groupBox2.Width = Convert.ToInt32(groupBox2.Width * Program.WindowSize_Ratio2);
-			groupBox2.Font = new System.Drawing.Font("Meiryo UI", (float)(this.groupBox2.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			groupBox2.Font = new System.Drawing.Font("Meiryo UI", this.groupBox2.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			groupBox3.Left = Convert.ToInt32(groupBox3.Left * Program.WindowSize_Ratio2);
 			groupBox3.Top = Convert.ToInt32(groupBox3.Top * Program.WindowSize_Ratio2);
 			groupBox3.Height = Convert.ToInt32(groupBox3.Height * Program.WindowSize_Ratio2);
 			groupBox3.Width = Convert.ToInt32(groupBox3.Width * Program.WindowSize_Ratio2);
-			groupBox3.Font = new System.Drawing.Font("Meiryo UI", (float)(this.groupBox3.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			groupBox3.Font = new System.Drawing.Font("Meiryo UI", this.groupBox3.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			textBox1.Left = Convert.ToInt32(textBox1.Left * Program.WindowSize_Ratio2);
 			textBox1.Top = Convert.ToInt32(textBox1.Top * Program.WindowSize_Ratio2);
 			textBox1.Height = Convert.ToInt32(textBox1.Height * Program.WindowSize_Ratio2);
 			textBox1.Width = Convert.ToInt32(textBox1.Width * Program.WindowSize_Ratio2);
-			textBox1.Font = new System.Drawing.Font("Meiryo UI", (float)(this.textBox1.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			textBox1.Font = new System.Drawing.Font("Meiryo UI", this.textBox1.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 			textBox2.Left = Convert.ToInt32(textBox2.Left * Program.WindowSize_Ratio2);
 			textBox2.Top = Convert.ToInt32(textBox2.Top * Program.WindowSize_Ratio2);
 			textBox2.Height = Convert.ToInt32(textBox2.Height * Program.WindowSize_Ratio2);
 			textBox2.Width = Convert.ToInt32(textBox2.Width * Program.WindowSize_Ratio2);
-			textBox2.Font = new System.Drawing.Font("Meiryo UI", (float)(this.textBox2.Font.Size * Program.WindowSize_Ratio2), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
+			textBox2.Font = new System.Drawing.Font("Meiryo UI", this.textBox2.Font.Size * Program.WindowSize_Ratio2, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 128);
 
 			if (this.ClientSize.Width <= dataGridView1.Right + 4)
 			{
