@@ -1289,33 +1289,24 @@ namespace Speach_Input
 		{
 			try
 			{
-				System.IO.FileStream image4File = System.IO.File.OpenRead(Form1.ImagePath + @"\image13.png");
-				image4 = System.Drawing.Image.FromStream(image4File, false, false);
+				image4 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image13.png"), false, false);
 				this.button2.BackgroundImage = image4;
 
-				System.IO.FileStream image5File = System.IO.File.OpenRead(Form1.ImagePath + @"\image14.png");
-				image5 = System.Drawing.Image.FromStream(image5File, false, false);
-				System.IO.FileStream image6File = System.IO.File.OpenRead(Form1.ImagePath + @"\image15.png");
-				image6 = System.Drawing.Image.FromStream(image6File, false, false);
+				image5 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image14.png"), false, false);
+				image6 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image15.png"), false, false);
 				this.button3.BackgroundImage = image5;
 
-				System.IO.FileStream image7File = System.IO.File.OpenRead(Form1.ImagePath + @"\image16.png");
-				image1 = System.Drawing.Image.FromStream(image7File, false, false);
+				image1 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image16.png"), false, false);
 
-				System.IO.FileStream image8File = System.IO.File.OpenRead(Form1.ImagePath + @"\image10.png");
-				image2 = System.Drawing.Image.FromStream(image8File, false, false);
+				image2 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image10.png"), false, false);
 
-				System.IO.FileStream image9File = System.IO.File.OpenRead(Form1.ImagePath + @"\image11.png");
-				image3 = System.Drawing.Image.FromStream(image9File, false, false);
+				image3 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image11.png"), false, false);
 
-				System.IO.FileStream image10File = System.IO.File.OpenRead(Form1.ImagePath + @"\image17.png");
-				image7 = System.Drawing.Image.FromStream(image10File, false, false);
+				image7 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image17.png"), false, false);
 
-				System.IO.FileStream image11File = System.IO.File.OpenRead(Form1.ImagePath + @"\image19.png");
-				image8 = System.Drawing.Image.FromStream(image11File, false, false);
+				image8 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image19.png"), false, false);
 
-				System.IO.FileStream image12File = System.IO.File.OpenRead(Form1.ImagePath + @"\image18.png");
-				image9 = System.Drawing.Image.FromStream(image12File, false, false);
+				image9 = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Form1.ImagePath + @"\image18.png"), false, false);
 				this.pictureBox1.Image = image7;
 				this.pictureBox2.Image = image8;
 				this.pictureBox3.Image = image9;

@@ -1177,7 +1177,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				// A token typed onto the new-entry row first needs a real row. Rows.Add creates
 				// one, and CurrentRow's index then points at that data row.
 				if (dataGridView1.CurrentRow.IsNewRow)
@@ -1322,7 +1321,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
@@ -1352,7 +1350,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
@@ -1382,7 +1379,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
@@ -1412,7 +1408,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
@@ -1451,7 +1446,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
@@ -1488,7 +1482,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
@@ -1840,7 +1833,6 @@ namespace Speach_Input
 			try
 			{
 				int CurrentRow = dataGridView1.CurrentRow.Index;
-				int CurrentColumn = dataGridView1.CurrentCell.ColumnIndex;
 				if (dataGridView1.CurrentRow.IsNewRow)
 				{
 					dataGridView1.Rows.Add();
