@@ -56,7 +56,7 @@ namespace Speach_Input
 		public static extern nint SetForegroundWindow(nint intPtr);
 		[DllImport("user32.dll")]
 		private static extern bool SetWindowPos(nint hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, uint flags);
-		private System.Drawing.Size Size0 = new System.Drawing.Size(0, 0);
+		private System.Drawing.Size Size0 = System.Drawing.Size.Empty;
 		private static int Cli_Height_S, Cli_Height_B,Cli_Width;
 		private System.Drawing.Size Form_CliSize_S;
 		private System.Drawing.Size Form_CliSize_B;

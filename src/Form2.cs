@@ -1705,7 +1705,7 @@ namespace Speach_Input
 		private void Change_ButtonFlatStyle()
 		{
 			FlatStyle mFlatStyle;
-			if ((int)Program.mBtn_FlatStyle == 0)
+			if (Program.mBtn_FlatStyle == Program.Btn_FlatStyle.Standard)
 			{
 				mFlatStyle = FlatStyle.Standard;
 			}
